@@ -396,7 +396,7 @@ namespace PhysicalCalculator
             CommandLine = null;
             if (ReadFromConsoleWhenEmpty)
             {
-                Write("|> ");
+                Console.Write("|> ");
                 CommandLine = Console.ReadLine();
             }
             return CommandLine != null;
