@@ -157,10 +157,10 @@ namespace PhysicalMeasure
             return product.Factors.Select(f => new KeyValuePair<IPhysicalUnit, int>(f.Key, f.Value * exponent));
         }
 
-        /// <summary>A unit of a known unit system by its name, or null.</summary>
+        /// <summary>A unit of a known unit system by its name, or null; newer systems are searched first.</summary>
         public static IPhysicalUnit FromName(string unitName)
         {
-            return UnitSystem.KnownSystems.Select(s => s.UnitFromName(unitName)).FirstOrDefault(u => u != null);
+            return Enumerable.Reverse(UnitSystem.KnownSystems).Select(s => s.UnitFromName(unitName)).FirstOrDefault(u => u != null);
         }
 
         /// <summary>
