@@ -42,7 +42,7 @@ namespace PhysicalCalculator.CommandBlock
                 {
                     break;
                 }
-                if ((ch == ';' && info.InnerBlockCount == 0))
+                if (ch == ';' && info.InnerBlockCount == 0)
                 {
                     AddCommand(block, command);
                     continue;

@@ -185,6 +185,22 @@ namespace PhysicalCalculator.Function
         }
 
         public abstract bool Evaluate(CalculatorEnvironment localContext, List<IPhysicalQuantity> actualParameterlist, out IPhysicalQuantity functionResult, ref string resultLine);
+
+        /// <summary>Calls a predefined function; a quantity error comes back in resultLine.</summary>
+        protected static bool Apply(Func<IPhysicalQuantity> function, out IPhysicalQuantity functionResult, ref string resultLine)
+        {
+            functionResult = null;
+            try
+            {
+                functionResult = function();
+            }
+            catch (ArgumentException e)
+            {
+                resultLine = e.Message;
+                return false;
+            }
+            return true;
+        }
     }
 
     public class PhysicalQuantityCommandsFunction : PhysicalQuantityFunction, IFunctionCommandsEvaluator
@@ -259,16 +275,7 @@ namespace PhysicalCalculator.Function
                 resultLine = "Argument n must be a dimensionless whole number";
                 return false;
             }
-            try
-            {
-                functionResult = F(actualParameterlist[0], (sbyte)n.Value);
-            }
-            catch (ArgumentException e)
-            {
-                resultLine = e.Message;
-                return false;
-            }
-            return true;
+            return Apply(() => F(actualParameterlist[0], (sbyte)n.Value), out functionResult, ref resultLine);
         }
     }
 
@@ -291,16 +298,7 @@ namespace PhysicalCalculator.Function
             {
                 return false;
             }
-            try
-            {
-                functionResult = F(actualParameterlist[0], actualParameterlist[1]);
-            }
-            catch (ArgumentException e)
-            {
-                resultLine = e.Message;
-                return false;
-            }
-            return true;
+            return Apply(() => F(actualParameterlist[0], actualParameterlist[1]), out functionResult, ref resultLine);
         }
     }
 }
