@@ -130,7 +130,10 @@ namespace PhysCalc.Tests
         [Fact]
         public void PredefinedFunctionsApplyTheirDelegates()
         {
-            PhysicalQuantityFunction_PQ_SB_Accessor root = PhysicalQuantityFunction_PQ_SB_Accessor.AttachShadow(new PhysicalQuantityFunction_PQ_SB((pq, n) => pq.Root(n)));
+            CalculatorEnvironment_Accessor context = CalculatorEnvironment_Accessor.AttachShadow(ExpressionTests.ProgramGlobalContext());
+            IFunctionEvaluator function;
+            context.FunctionFind("Root", out function);
+            PhysicalQuantityFunction_PQ_SB_Accessor root = PhysicalQuantityFunction_PQ_SB_Accessor.AttachShadow(function);
             IPhysicalQuantity result;
             string resultLine = "";
             Assert.True(root.Evaluate(null, new List<IPhysicalQuantity> { Q(27, Metre.Pow(3)), Q(3) }, out result, ref resultLine));
@@ -140,8 +143,12 @@ namespace PhysCalc.Tests
             Assert.False(root.Evaluate(null, new List<IPhysicalQuantity> { Q(8), Q(0.5) }, out result, ref resultLine));
             Assert.Equal("Argument n must be a dimensionless whole number", resultLine);
             Assert.Equal(-2, root.F(Q(-8), 3).Value, 12);
+            context.FunctionFind("Pow", out function);
+            Assert.True(function.Evaluate(null, new List<IPhysicalQuantity> { Q(2, Metre), Q(-2) }, out result, ref resultLine));
+            Assert.Equal("0.25 /m2", result.ToString());
 
-            PhysicalQuantityBinaryFunction_PQ_PQ_Accessor min = PhysicalQuantityBinaryFunction_PQ_PQ_Accessor.AttachShadow(new PhysicalQuantityBinaryFunction_PQ_PQ((a, b) => a.CompareTo(b) <= 0 ? a : b));
+            context.FunctionFind("Min", out function);
+            PhysicalQuantityBinaryFunction_PQ_PQ_Accessor min = PhysicalQuantityBinaryFunction_PQ_PQ_Accessor.AttachShadow(function);
             Assert.True(min.Evaluate(null, new List<IPhysicalQuantity> { Q(2, Metre), Q(1, Metre) }, out result, ref resultLine));
             Assert.Equal(1, result.Value);
             Assert.False(min.Evaluate(null, new List<IPhysicalQuantity> { Q(2, Metre), Q(1) }, out result, ref resultLine));
