@@ -135,7 +135,7 @@ namespace PhysicalCalculator
                 CommandBlock = null;
                 if (traceBlock)
                 {
-                    ResultLine = "Leave block " + Name;
+                    ResultLine = (LinesRead == 0 ? ResultLine + Environment.NewLine : "") + "Leave block " + Name;
                 }
                 return "";
             }
@@ -193,7 +193,7 @@ namespace PhysicalCalculator
             {
                 if (traceFile)
                 {
-                    ResultLine = "Leave file " + FileNameStr;
+                    ResultLine = (LinesRead == 0 ? ResultLine + Environment.NewLine : "") + "Leave file " + FileNameStr;
                 }
                 Dispose();
                 FileNameStr = null;

@@ -20,6 +20,8 @@ namespace PhysicalCalculator
         protected int LinesWritten = 0;
         protected ConsoleColor backgroundColor = Console.BackgroundColor;
         protected ConsoleColor foregroundColor = Console.ForegroundColor;
+        /// <summary>Whether the last of the ResultLines is finished, so that the next text starts a new one.</summary>
+        private bool LastLineEnded = true;
 
         public ResultWriter()
         {
@@ -144,7 +146,7 @@ namespace PhysicalCalculator
             }
             else if (ResultLines != null)
             {
-                if (endLine || ResultLines.Count == 0)
+                if (LastLineEnded || ResultLines.Count == 0)
                 {
                     ResultLines.Add(text);
                 }
@@ -152,6 +154,7 @@ namespace PhysicalCalculator
                 {
                     ResultLines[ResultLines.Count - 1] += text;
                 }
+                LastLineEnded = endLine;
             }
             else if (endLine)
             {

@@ -70,8 +70,8 @@ namespace PhysCalc.Tests
 
             reader.WriteCommandToResultWriter = false;
             reader.Write("no ");
-            reader.Write("echo");
-            reader.WriteLine("done");
+            reader.WriteLine("echo");
+            reader.Write("done");
             string resultLine = "";
             string commandLine;
             Assert.True(reader.ReadCommand(ref resultLine, out commandLine));
@@ -100,6 +100,13 @@ namespace PhysCalc.Tests
             block._name = null;
             Assert.Equal("", block.Name);
             Assert.Equal(TraceLevels_Accessor.BlockEnterLeave, block.OutTracelevel);
+
+            CommandBlockAccessor_Accessor none = CommandBlockAccessor_Accessor.AttachShadow(new CommandBlockAccessor("none", new CommandList(new string[0])));
+            none.OutputTracelevel = TraceLevels_Accessor.BlockEnterLeave;
+            resultLine = "";
+            Assert.Equal("", none.GetCommandLine(ref resultLine));
+            Assert.Equal("Enter block none" + Environment.NewLine + "Leave block none", resultLine);
+            Assert.True(none.IsEmpty);
         }
 
         [Fact]
@@ -124,6 +131,15 @@ namespace PhysCalc.Tests
             file.Dispose();
             Assert.Null(file.FileReader);
             Assert.Equal(fileName, file.FileNameStr);
+
+            File.WriteAllText(fileName, "");
+            CommandFileAccessor_Accessor empty = CommandFileAccessor_Accessor.AttachShadow(new CommandFileAccessor(fileName));
+            empty.OutputTracelevel = TraceLevels_Accessor.FileEnterLeave;
+            resultLine = "";
+            Assert.Equal("", empty.GetCommandLine(ref resultLine));
+            Assert.Equal("Enter file " + fileName + Environment.NewLine + "Leave file " + fileName, resultLine);
+            Assert.True(empty.IsEmpty);
+            Assert.Null(empty.FileReader);
             File.Delete(fileName);
         }
 

@@ -14,9 +14,9 @@ namespace PhysCalc.Tests
         {
             ResultWriter_Accessor writer = ResultWriter_Accessor.AttachShadow(new ResultWriter());
             writer.ResultLines = new List<string>();
-            writer.Write("a");
-            writer.Write("b");
-            writer.WriteLine("c");
+            writer.Write("7 kg");
+            writer.WriteLine(" + 2 kg");
+            writer.Write("= 9 kg");
             writer.SetTextMode(ResultWriter_Accessor.textMode.Warning);
             Assert.Equal(ConsoleColor.Yellow, writer.foregroundColor);
             writer.SetTextMode(ResultWriter_Accessor.textMode.Highlight);
@@ -24,9 +24,10 @@ namespace PhysCalc.Tests
             writer.ForegroundColor = ConsoleColor.Green;
             writer.BackgroundColor = ConsoleColor.Blue;
             Assert.Equal(ConsoleColor.Blue, writer.backgroundColor);
+            writer.WriteLine("");
             writer.WriteErrorLine("bad");
-            Assert.Equal(new string[] { "ab", "c", "bad" }, writer.ResultLines);
-            Assert.Equal(2, writer.LinesWritten);
+            Assert.Equal(new string[] { "7 kg + 2 kg", "= 9 kg", "bad" }, writer.ResultLines);
+            Assert.Equal(3, writer.LinesWritten);
             Assert.Equal(Console.ForegroundColor, writer.foregroundColor);
             Assert.Equal(0, ResultWriter_Accessor.textMode.Normal.value__);
             Assert.Equal(3, ResultWriter_Accessor.textMode.Error.value__);
