@@ -31,44 +31,49 @@ namespace PhysicalCalculator.CommandBlock
                 }
                 localContext.BeginParsingCommandBlock();
             }
-            CalculatorEnvironment.CommandBlockParseInfo info = localContext.CommandBlockToParseInfo;
-            ICommandsEvaluator block = info.CommandBlock;
+            ICommandsEvaluator block = localContext.CommandBlockToParseInfo.CommandBlock;
+            int end = AddCommands(block.Commands, commandLine, ref localContext.CommandBlockToParseInfo.InnerBlockCount);
+            commandLine = end < 0 ? "" : commandLine.Substring(end + 1).Trim();
+            if (end >= 0)
+            {
+                localContext.EndParsingCommandBlock();
+            }
+            return block;
+        }
+
+        /// <summary>
+        /// Adds the commands of a line, split at ';' but not inside nested braces, up to the brace
+        /// that closes the block; returns that brace's position, or -1 when the line ends first.
+        /// </summary>
+        public static int AddCommands(List<string> commands, string commandLine, ref int innerBlockCount)
+        {
             StringBuilder command = new StringBuilder();
             int pos = 0;
             for (; pos < commandLine.Length; pos++)
             {
                 char ch = commandLine[pos];
-                if (ch == '}' && info.InnerBlockCount == 0)
+                if (ch == '}' && innerBlockCount == 0)
                 {
                     break;
                 }
-                if (ch == ';' && info.InnerBlockCount == 0)
+                if (ch == ';' && innerBlockCount == 0)
                 {
-                    AddCommand(block, command);
+                    AddCommand(commands, command);
                     continue;
                 }
-                info.InnerBlockCount += ch == '{' ? 1 : ch == '}' ? -1 : 0;
+                innerBlockCount += ch == '{' ? 1 : ch == '}' ? -1 : 0;
                 command.Append(ch);
             }
-            AddCommand(block, command);
-            if (pos < commandLine.Length)
-            {
-                commandLine = commandLine.Substring(pos + 1).Trim();
-                localContext.EndParsingCommandBlock();
-            }
-            else
-            {
-                commandLine = "";
-            }
-            return block;
+            AddCommand(commands, command);
+            return pos < commandLine.Length ? pos : -1;
         }
 
-        private static void AddCommand(ICommandsEvaluator block, StringBuilder command)
+        private static void AddCommand(List<string> commands, StringBuilder command)
         {
             string text = command.ToString().Trim();
             if (text.Length > 0)
             {
-                block.Commands.Add(text);
+                commands.Add(text);
             }
             command.Clear();
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommandParser;
+using PhysicalCalculator.CommandBlock;
 using PhysicalCalculator.Identifiers;
 using PhysicalMeasure;
 
@@ -81,9 +82,7 @@ namespace PhysicalCalculator.Function
                         }
                         break;
                     default:
-                        int end = commandLine.IndexOf('}');
-                        string body = end < 0 ? commandLine : commandLine.Substring(0, end);
-                        function.Commands.AddRange(body.Split(';').Select(c => c.Trim()).Where(c => c.Length > 0));
+                        int end = PhysicalCommandBlock.AddCommands(function.Commands, commandLine, ref localContext.FunctionToParseInfo.InnerBlockCount);
                         commandLine = end < 0 ? "" : commandLine.Substring(end + 1).Trim();
                         if (end >= 0)
                         {

@@ -15,6 +15,7 @@ namespace PhysicalCalculator.Identifiers
             public IFunctionCommandsEvaluator Function;
             public string FunctionName;
             public INametableItem RedefineItem;
+            public int InnerBlockCount;
         }
 
         public class CommandBlockParseInfo

@@ -51,6 +51,24 @@ namespace PhysCalc.Tests
             PhysicalQuantityCommandsFunction_Accessor one = PhysicalQuantityCommandsFunction_Accessor.AttachShadow(PhysicalFunction_Accessor.ParseFunctionDeclaration(target, ref line, ref resultLine));
             Assert.Equal(new string[] { "1 m", "2 m" }, one._commands);
             Assert.Empty(one.formalparamlist);
+
+            line = "h(x) { { var y = x * 2";
+            PhysicalQuantityCommandsFunction_Accessor h = PhysicalQuantityCommandsFunction_Accessor.AttachShadow(PhysicalFunction_Accessor.ParseFunctionDeclaration(target, ref line, ref resultLine));
+            Assert.Equal(1, context.FunctionToParseInfo.InnerBlockCount);
+            line = "y + x }";
+            PhysicalFunction_Accessor.ParseFunctionDeclaration(target, ref line, ref resultLine);
+            Assert.Equal(CommandParserState_Accessor.ReadFunctionBody, context.ParseState);
+            line = "} ";
+            PhysicalFunction_Accessor.ParseFunctionDeclaration(target, ref line, ref resultLine);
+            Assert.Equal(CommandParserState_Accessor.ExecuteCommandLine, context.ParseState);
+            Assert.Equal(new string[] { "{ var y = x * 2", "y + x }" }, h._commands);
+            IPhysicalQuantity result;
+            Assert.True(h.Evaluate(target, new List<IPhysicalQuantity> { Q(1, Metre) }, out result, ref resultLine));
+            Assert.Equal("3 m", result.ToString());
+            line = "f(x) { { x * 2 } }";
+            IFunctionEvaluator f = PhysicalFunction_Accessor.ParseFunctionDeclaration(target, ref line, ref resultLine);
+            Assert.Equal("", line);
+            Assert.Equal("func f(x) { { x * 2 } }", f.ToListString("f"));
         }
 
         [Fact]
