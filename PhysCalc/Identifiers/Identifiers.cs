@@ -187,6 +187,9 @@ namespace PhysicalCalculator.Identifiers
 
     public class NamedUnit : NametableItem
     {
+        /// <summary>Holds the units declared without a unit system, so that unit text (a parameter's unit) finds them too.</summary>
+        private static readonly IUnitSystem UnitsWithoutSystem = new UnitSystem("Units declared without a system");
+
         public IPhysicalUnit pu;
         public IEnvironment Environment;
 
@@ -201,6 +204,10 @@ namespace PhysicalCalculator.Identifiers
             else
             {
                 pu = MakeScaledUnit(name, unitSystem, physicalQuantity.Unit, physicalQuantity.Value);
+            }
+            if (unitSystem == null)
+            {
+                UnitsWithoutSystem.AddUnit(pu);
             }
         }
 
@@ -226,17 +233,14 @@ namespace PhysicalCalculator.Identifiers
 
         public override string ToListString(string name)
         {
+            string unitName = pu.System != null ? pu.System.Name + "." + name : name;
             IConvertibleUnit scaledUnit = pu as IConvertibleUnit;
             if (scaledUnit != null)
             {
                 CultureInfo culture = Environment != null ? Environment.CurrentCultureInfo : CultureInfo.InvariantCulture;
-                return "unit " + name + " = " + new PhysicalQuantity(scaledUnit.ScaleFactor, scaledUnit.PrimaryUnit).ToString(culture);
+                return "unit " + unitName + " = " + new PhysicalQuantity(scaledUnit.ScaleFactor, scaledUnit.PrimaryUnit).ToString(culture);
             }
-            if (pu.System != null)
-            {
-                return "unit " + pu.System.Name + "." + name;
-            }
-            return "unit " + name;
+            return "unit " + unitName;
         }
     }
 

@@ -80,8 +80,10 @@ namespace PhysicalMeasure
             return units.FirstOrDefault(u => u.Name == unitName);
         }
 
+        /// <summary>Adds a unit; one of the same name that the system had is replaced.</summary>
         public void AddUnit(IPhysicalUnit unit)
         {
+            units.RemoveAll(u => u.Name == unit.Name);
             units.Add(unit);
         }
 

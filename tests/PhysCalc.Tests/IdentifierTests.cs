@@ -96,6 +96,9 @@ namespace PhysCalc.Tests
             NamedUnit_Accessor cent = NamedUnit_Accessor.AttachShadow(item);
             Assert.Equal(IdentifierKind_Accessor.Unit, cent.Identifierkind);
             Assert.Equal("unit cent = 0.01 euro", cent.ToListString("cent"));
+            Assert.Same(cent.pu, PhysicalUnit.Parse("cent"));
+            Assert.True(global.UnitSet(system.UnitSystem, "dime", new PhysicalQuantity(0.1, euro.pu), out item));
+            Assert.Equal("unit Money.dime = 0.1 euro", item.ToListString("dime"));
 
             IPhysicalUnit unit;
             string resultLine = "";

@@ -26,15 +26,16 @@ namespace PhysCalc.Tests
         {
             string fileName = Path.GetTempFileName();
             List<string> results = Run("var a = 3 m", "a * 2", "unit km = 1000 m", "1 km + 500 m", "3 km [m]",
-                "func sq(x [m]) { x * x }", "sq(4 m)", "list", "save " + fileName);
+                "func sq(x [m]) { x * x }", "sq(4 m)", "system Nautical", "unit Nautical.fathom", "unit Nautical.cable = 100 fathom", "list", "save " + fileName);
             Assert.Equal(new string[] { "6 m", "1.5 km", "3000 m", "16 m2" }, results.Take(4));
             Assert.Contains("var a = 3 m" + Environment.NewLine + "unit km = 1000 m" + Environment.NewLine + "func sq(x [m]) { x * x }", results[4]);
             string[] saved = File.ReadAllLines(fileName);
             Assert.StartsWith("// Saved ", saved[0]);
-            Assert.Equal(new string[] { "var a = 3 m", "unit km = 1000 m", "func sq(x [m]) { x * x }" }, saved.Skip(1));
+            Assert.Equal(new string[] { "var a = 3 m", "unit km = 1000 m", "func sq(x [m]) { x * x }", "system Nautical", "unit Nautical.fathom", "unit Nautical.cable = 100 fathom" }, saved.Skip(1));
 
-            results = Run("read " + fileName, "sq(a)", "2 km + a");
-            Assert.Equal(new string[] { "Enter file " + fileName, "Leave file " + fileName, "9 m2", "2.003 km" }, results);
+            results = Run("read " + fileName, "sq(a)", "2 km + a", "func pace(d [km]) { d }", "pace(1500 m)", "func g(c [cable]) { c }", "g(300 fathom)",
+                "unit km = 500 m", "func pace2(d [km]) { d }", "pace2(1500 m)");
+            Assert.Equal(new string[] { "Enter file " + fileName, "Leave file " + fileName, "9 m2", "2.003 km", "1.5 km", "3 cable", "3 km" }, results);
             File.Delete(fileName);
         }
 
