@@ -377,11 +377,12 @@ namespace PhysicalCalculator.Expression
                 return unit;
             }
             string unitName = name.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
-            if (unitName.Length == name.Length || !Environment.UnitGet(unitName, out unit, ref resultLine))
+            int exponent;
+            if (unitName.Length == name.Length || !int.TryParse(name.Substring(unitName.Length), NumberStyles.None, CultureInfo.InvariantCulture, out exponent) || !Environment.UnitGet(unitName, out unit, ref resultLine))
             {
                 return null;
             }
-            return unit.Pow(int.Parse(name.Substring(unitName.Length), CultureInfo.InvariantCulture));
+            return unit.Pow(exponent);
         }
 
         private IPhysicalQuantity CallFunction(IEnvironment context, string functionName)

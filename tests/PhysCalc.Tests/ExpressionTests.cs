@@ -90,6 +90,7 @@ namespace PhysCalc.Tests
             Assert.Equal("error: The unit s is not of the dimension of m", Evaluate(context, "1 m < 2 s"));
             Assert.Equal("error: The unit m can't be converted to s", Evaluate(context, "1 m [s]"));
             Assert.Equal("error: Unknown identifier 'nothing'", Evaluate(context, "nothing * 2"));
+            Assert.Equal("error: Unknown identifier 'm99999999999'", Evaluate(context, "m99999999999"));
             Assert.Equal("error: Unknown namespace 'Nowhere'", Evaluate(context, "Nowhere.x"));
             Assert.Equal("error: Unknown function 'f'", Evaluate(context, "f(1)"));
             Assert.Equal("error: The exponent must be a dimensionless whole number", Evaluate(context, "2 ^ 0.5"));
