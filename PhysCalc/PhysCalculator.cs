@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CommandParser;
 using PhysicalCalculator.CommandBlock;
 using PhysicalCalculator.Expression;
@@ -271,7 +272,9 @@ namespace PhysicalCalculator
                 using (StreamWriter file = new StreamWriter(fileName))
                 {
                     file.WriteLine("// Saved " + DateTime.Now.ToSortString());
-                    foreach (KeyValuePair<string, INametableItem> item in CurrentContext.NamedItems)
+                    // Systems first, then units, so that read knows the units that a later value or parameter names.
+                    foreach (KeyValuePair<string, INametableItem> item in CurrentContext.NamedItems.OrderBy(
+                        i => i.Value.Identifierkind == IdentifierKind.UnisSystem ? 0 : i.Value.Identifierkind == IdentifierKind.Unit ? 1 : 2))
                     {
                         item.Value.WriteToTextFile(item.Key, file);
                     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using PhysicalCalculator.Expression;
 using PhysicalMeasure;
@@ -262,9 +263,14 @@ namespace PhysicalCalculator.Identifiers
             return true;
         }
 
+        /// <summary>The items that stay are added anew, so that a later item does not take the removed one's place.</summary>
         public bool RemoveItem(string itemName)
         {
-            return Remove(itemName);
+            List<KeyValuePair<string, INametableItem>> rest = this.Where(item => item.Key != itemName).ToList();
+            bool removed = Remove(itemName);
+            Clear();
+            rest.ForEach(item => Add(item.Key, item.Value));
+            return removed;
         }
 
         public bool ClearItems()

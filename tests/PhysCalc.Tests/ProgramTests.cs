@@ -31,11 +31,14 @@ namespace PhysCalc.Tests
             Assert.Contains("var a = 3 m" + Environment.NewLine + "unit km = 1000 m" + Environment.NewLine + "func sq(x [m]) { x * x }", results[4]);
             string[] saved = File.ReadAllLines(fileName);
             Assert.StartsWith("// Saved ", saved[0]);
-            Assert.Equal(new string[] { "var a = 3 m", "unit km = 1000 m", "func sq(x [m]) { x * x }", "system Nautical", "unit Nautical.fathom", "unit Nautical.cable = 100 fathom" }, saved.Skip(1));
+            Assert.Equal(new string[] { "system Nautical", "unit km = 1000 m", "unit Nautical.fathom", "unit Nautical.cable = 100 fathom", "var a = 3 m", "func sq(x [m]) { x * x }" }, saved.Skip(1));
 
             results = Run("read " + fileName, "sq(a)", "2 km + a", "func pace(d [km]) { d }", "pace(1500 m)", "func g(c [cable]) { c }", "g(300 fathom)",
                 "unit km = 500 m", "func pace2(d [km]) { d }", "pace2(1500 m)");
             Assert.Equal(new string[] { "Enter file " + fileName, "Leave file " + fileName, "9 m2", "2.003 km", "1.5 km", "3 cable", "3 km" }, results);
+
+            Run("var x = 2", "var t = 1", "unit dm = 0.1 m", "remove t", "unit cm = 0.1 dm", "set x = 3 cm", "func f(y [cm]) { y }", "save " + fileName);
+            Assert.Equal(new string[] { "unit dm = 0.1 m", "unit cm = 0.1 dm", "var x = 3 cm", "func f(y [cm]) { y }" }, File.ReadAllLines(fileName).Skip(1));
             File.Delete(fileName);
         }
 
