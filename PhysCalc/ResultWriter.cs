@@ -111,7 +111,7 @@ namespace PhysicalCalculator
             {
                 try
                 {
-                    FileStreamWriter = new StreamWriter(FileNameStr, true);
+                    FileStreamWriter = new StreamWriter(FileNameStr, true) { AutoFlush = true };
                 }
                 catch (Exception e)
                 {

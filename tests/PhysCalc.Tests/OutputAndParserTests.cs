@@ -44,6 +44,10 @@ namespace PhysCalc.Tests
             Assert.Null(resultText);
             Assert.NotNull(writer.FileStreamWriter);
             writer.WriteLine("one");
+            using (StreamReader written = new StreamReader(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                Assert.Equal("one", written.ReadLine());
+            }
             writer.Close();
             Assert.Null(writer.FileStreamWriter);
             Assert.Null(writer.FileNameStr);
