@@ -271,11 +271,12 @@ namespace PhysicalCalculator.Expression
                 case OperatorKind.div:
                     return left.Divide(right);
                 case OperatorKind.pow:
-                    if (!right.Unit.IsDimensionless || right.Value != Math.Floor(right.Value))
+                    IPhysicalQuantity exponent = right.ConvertTo(PhysicalUnit.Dimensionless);
+                    if (exponent == null || exponent.Value != Math.Floor(exponent.Value))
                     {
                         throw new ArgumentException("The exponent must be a dimensionless whole number");
                     }
-                    return left.Pow((int)right.Value);
+                    return left.Pow((int)exponent.Value);
                 default:
                     int comparison = left.CompareTo(right);
                     bool isTrue = op == OperatorKind.equals ? comparison == 0

@@ -268,8 +268,8 @@ namespace PhysicalCalculator.Function
             {
                 return false;
             }
-            IPhysicalQuantity n = actualParameterlist[1];
-            if (!n.Unit.IsDimensionless || n.Value != Math.Floor(n.Value) || n.Value < SByte.MinValue || n.Value > SByte.MaxValue)
+            IPhysicalQuantity n = actualParameterlist[1].ConvertTo(PhysicalUnit.Dimensionless);
+            if (n == null || n.Value != Math.Floor(n.Value) || n.Value < SByte.MinValue || n.Value > SByte.MaxValue)
             {
                 resultLine = "Argument n must be a dimensionless whole number";
                 return false;

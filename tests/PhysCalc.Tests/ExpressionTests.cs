@@ -60,6 +60,8 @@ namespace PhysCalc.Tests
             Assert.Equal("9.81 m/s2", Evaluate(context, "9.81 m/s^2"));
             Assert.Equal("0.0015 km", Evaluate(context, "a / 2 [km]"));
             Assert.Equal("8 m3", Evaluate(context, "Pow(2 m, 3)"));
+            Assert.Equal("8", Evaluate(context, "2 ^ (3 km / 1000 m)"));
+            Assert.Equal("2", Evaluate(context, "Root(8, 3 km / 1000 m)"));
             Assert.Equal("3 m", Evaluate(context, "Global.a"));
             Assert.Equal("3.14159265358979", Evaluate(context, "Predefined.pi"));
         }
